@@ -3,11 +3,11 @@ using UnityEngine.UI;
 
 
 
-public class GUIMOVE : MonoBehaviour {
-	private static GUIMOVE instance;
+public class GUIManager : MonoBehaviour {
+	private static GUIManager instance;
 
 
-	public static GUIMOVE Instance {
+	public static GUIManager Instance {
 		get {
 			return instance;
 		}
@@ -50,6 +50,16 @@ public class GUIMOVE : MonoBehaviour {
 
 	public float timermain;
 	public Text timermaintext;
+
+	public int levelno;
+	public GameObject loadingScreenObj;
+	public GameObject levelfailScreenObj;
+	public Slider Fuelcurrenthealth;
+	public Slider playercurrenthealth;
+
+	public void levelfail() {
+		levelfailScreenObj.SetActive (true);
+	}
 
 
 	public void OnCamrachangeon() {
