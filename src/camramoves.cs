@@ -15,8 +15,8 @@ public class camramoves : MonoBehaviour
 	void Update ()
 	{
 
-		// The angle is applied per frame, not per second, so orbit speed grows with frame rate.
-		transform.RotateAround (target.position, Vector3.up, rotationangle);
+		// rotationangle is in degrees per second, so the orbit does not depend on the frame rate.
+		transform.RotateAround (target.position, Vector3.up, rotationangle * Time.deltaTime);
 	
 	}
 }

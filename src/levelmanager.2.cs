@@ -218,6 +218,7 @@ public class Levelmanager : MonoBehaviour
 		GUIManager.Instance.loadingScreenObj.SetActive (true);
 		GUIManager.Instance.Fuelcurrenthealth.value = 100;
 		GUIManager.Instance.playercurrenthealth.value = 100;
+		AudioListener.volume = 1;
 		AdsManager.Instance.ShowUnityAddAndAdmob ();
 	}
 

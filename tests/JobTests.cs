@@ -144,18 +144,36 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void CameraOrbitsItsTargetAboutTheVerticalAxisKeepingItsDistance ()
+	public void LevelElevenAfterAFailedLevelTurnsTheAudioBackOn ()
+	{
+		var hud = Hud ();
+		var levels = hud.gameObject.AddComponent<Levelmanager> ();
+		var car = new GameObject ("car");
+		car.AddComponent<basetriggernw> ();
+		car.SendMessage ("OnTriggerEnter", Tagged ("basetrigger"));
+
+		levels.Leveleleven ();
+		Assert.Equal (1f, AudioListener.volume);
+	}
+
+	[Fact]
+	public void CameraOrbitsItsTargetKeepingItsDistanceAtOneSpeedAtAnyFrameRate ()
 	{
 		var target = new GameObject ("target").transform;
 		var camera = new GameObject ("camera").AddComponent<camramoves> ();
 		camera.target = target;
-		camera.rotationangle = 90;
+		camera.rotationangle = 180;
 		camera.transform.position = new Vector3 (10, 0, 0);
 
-		Engine.PlayFrame (1);
+		Engine.PlayFrame (0.25f);
+		Engine.PlayFrame (0.25f);
+		var twoFrames = camera.transform.position;
+		Assert.Equal (10, Vector3.Distance (twoFrames, target.position), 3);
+		Assert.Equal (-10, twoFrames.z, 3);
 
-		Assert.Equal (10, Vector3.Distance (camera.transform.position, target.position), 3);
-		Assert.Equal (-10, camera.transform.position.z, 3);
+		camera.transform.position = new Vector3 (10, 0, 0);
+		Engine.PlayFrame (0.5f);
+		Assert.Equal (0, Vector3.Distance (twoFrames, camera.transform.position), 3);
 	}
 
 	[Fact]
