@@ -30,12 +30,6 @@ public class PersonMovement : MonoBehaviour
 	Animator anim;
 	Vector3 target;
 	Quaternion targetrotation;
-	Vector3 target1;
-	Quaternion targetrotation1;
-	Vector3 target2;
-	Quaternion targetrotation2;
-	Vector3 target3;
-	Quaternion targetrotation3;
 	public float speed;
 	public bool Pq;
 	public bool Pr;
@@ -67,25 +61,25 @@ public class PersonMovement : MonoBehaviour
 			transform.position = Vector3.MoveTowards (transform.position, pointq.transform.position, Time.deltaTime * speed);
 
 		} else if (Pr) {
-			target1 = pointr.transform.position;
-			targetrotation1 = Quaternion.LookRotation (target1 - transform.position, Vector3.up);
+			target = pointr.transform.position;
+			targetrotation = Quaternion.LookRotation (target - transform.position, Vector3.up);
 			
 			
-			transform.rotation = Quaternion.Slerp (transform.rotation, targetrotation1, Time.deltaTime * 3f);
+			transform.rotation = Quaternion.Slerp (transform.rotation, targetrotation, Time.deltaTime * 3f);
 			transform.position = Vector3.MoveTowards (transform.position, pointr.transform.position, Time.deltaTime * speed);
 		} else if (Ps) {
-			target2 = points.transform.position;
-			targetrotation2 = Quaternion.LookRotation (target2 - transform.position, Vector3.up);
+			target = points.transform.position;
+			targetrotation = Quaternion.LookRotation (target - transform.position, Vector3.up);
 			
 			
-			transform.rotation = Quaternion.Slerp (transform.rotation, targetrotation2, Time.deltaTime * 3f);
+			transform.rotation = Quaternion.Slerp (transform.rotation, targetrotation, Time.deltaTime * 3f);
 			transform.position = Vector3.MoveTowards (transform.position, points.transform.position, Time.deltaTime * speed);
 		} else if (Pu) {
-			target3 = pointu.transform.position;
-			targetrotation3 = Quaternion.LookRotation (target3 - transform.position, Vector3.up);
+			target = pointu.transform.position;
+			targetrotation = Quaternion.LookRotation (target - transform.position, Vector3.up);
 			
 			
-			transform.rotation = Quaternion.Slerp (transform.rotation, targetrotation3, Time.deltaTime * 3f);
+			transform.rotation = Quaternion.Slerp (transform.rotation, targetrotation, Time.deltaTime * 3f);
 			transform.position = Vector3.MoveTowards (transform.position, pointu.transform.position, Time.deltaTime * speed);
 		}
 
