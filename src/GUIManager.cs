@@ -73,7 +73,7 @@ public class GUIManager : MonoBehaviour {
 
 
 	void OnTriggerEnter(Collider col) {
-		if (col.gameObject.tag == ("loadbox")) {
+		if (col.gameObject.tag == "loadbox") {
 			Debug.Log ("load is cross trigger");
 		}
 	}
@@ -93,9 +93,9 @@ public class GUIManager : MonoBehaviour {
 		// Subtracts real frame time, so the 150 set in Start counts down in seconds.
 		timermain -= Time.deltaTime;
 
-		targetcargotext.text = "" + targetcargo.ToString();
-		timermaintext.text = "" + timermain.ToString();
-		totalscoretext.text = "" + totalscore.ToString();
+		targetcargotext.text = targetcargo.ToString();
+		timermaintext.text = timermain.ToString();
+		totalscoretext.text = totalscore.ToString();
 
 
 	}
