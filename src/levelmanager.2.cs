@@ -9,11 +9,6 @@ public class Levelmanager : MonoBehaviour
 {
 	// Use this for initialization
 
-	public Levelmanager ()
-	{
-
-	}
-
 	void Start ()
 	{
 	
